@@ -1,0 +1,6 @@
+/// <summary>
+/// 基准车手
+/// </summary>
+public class BaseBiker : Biker
+{
+}

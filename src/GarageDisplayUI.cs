@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// 车库界面
+/// </summary>
+public class GarageDisplayUI : MonoBehaviour
+{
+	public MainUI mainUI;
+}

@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// 测试的准备：每个测试从头开始，新的存档文件，静态数据回到初始值
+/// </summary>
+public class Play
+{
+	public static void fresh()
+	{
+		Environment.SetEnvironmentVariable("PLAYERPREFS", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt"));
+		Engine.Reset();
+		foreach (Type type in new Type[]{typeof(FileData), typeof(GameData), typeof(GamingStorageData), typeof(Platform), typeof(TextureUnload)})
+		{
+			reinit(type);
+		}
+	}
+
+	/// <summary>
+	/// 静态字段回到初始值（列表为空），FileData 重新读存档
+	/// </summary>
+	public static void reinit(Type type)
+	{
+		foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		{
+			if (!field.IsLiteral)
+			{
+				field.SetValue(null, field.FieldType.IsValueType || field.FieldType.IsGenericType ? Activator.CreateInstance(field.FieldType) : null);
+			}
+		}
+		if (type == typeof(FileData))
+		{
+			type.GetMethod("load", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+		}
+	}
+
+	/// <summary>
+	/// 一帧的鼠标
+	/// </summary>
+	public static void mouse(float x, float y, bool held)
+	{
+		Input.SetMouse(new Vector2(x, y), held);
+		Engine.Frame();
+	}
+}
