@@ -40,6 +40,33 @@ public class Play
 	}
 
 	/// <summary>
+	/// 在启动程序里逐行运行命令，返回打印的内容
+	/// </summary>
+	public static string run(params string[] lines)
+	{
+		StringWriter output = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(output);
+		try
+		{
+			foreach (string line in lines)
+			{
+				Host.run(line);
+			}
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return output.ToString();
+	}
+
+	public static T find<T>(string name) where T : Component
+	{
+		return Engine.Find(name).GetComponent<T>();
+	}
+
+	/// <summary>
 	/// 一帧的鼠标
 	/// </summary>
 	public static void mouse(float x, float y, bool held)
