@@ -213,6 +213,7 @@ public class ResultDisplayUI : MonoBehaviour
 		accountListArrayIndex = 0;
 		
 		extraCount = 0;
+		timeSpendIndex = retryCountIndex = -1;
 		for(int index = 0; index < 3; index++)
 		{
 			DestroyImmediate(missionText[index].gameObject.GetComponent<MissionCompleteDisplay>());
