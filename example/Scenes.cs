@@ -46,7 +46,7 @@ public class Scenes
 		MainUI mainUI = obj("MainUI", null).AddComponent<MainUI>();
 		mainUI.myAudio = audio;
 		settings(mainUI, null);
-		obj("TextureUnload", null).AddComponent<TextureUnload>();
+		obj("TextureManager", null).AddComponent<TextureUnload>();
 		GameObject frameRate = obj("fps", null);
 		frameRate.AddComponent<GUIText>();
 		frameRate.AddComponent<fps>();
