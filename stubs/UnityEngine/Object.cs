@@ -97,17 +97,10 @@ namespace UnityEngine
 			{
 				return value;
 			}
-			IList result = value is Array ? (IList)((Array)value).Clone() : (IList)Activator.CreateInstance(value.GetType());
-			for (int i = 0; i < list.Count; i++)
+			IList result = value is Array ? (IList)((Array)value).Clone() : (IList)Activator.CreateInstance(value.GetType(), value);
+			for (int i = 0; i < result.Count; i++)
 			{
-				if (value is Array)
-				{
-					result[i] = remap(list[i], map);
-				}
-				else
-				{
-					result.Add(remap(list[i], map));
-				}
+				result[i] = remap(result[i], map);
 			}
 			return result;
 		}
