@@ -101,7 +101,7 @@ public class Host
 	private static void send(string target, string methodName, string arg)
 	{
 		GameObject go = Engine.Find(target);
-		object[] owners = go != null ? (object[])go.GetComponents<Component>() : new object[]{Engine.findType(target)};
+		object[] owners = go != null ? (object[])go.GetComponents<Component>() : new object[]{typeof(GameData).Assembly.GetType(target)};
 		foreach (object owner in owners)
 		{
 			Type type = owner as Type ?? owner.GetType();
@@ -130,7 +130,11 @@ public class Host
 	{
 		string owner = name.Substring(0, name.LastIndexOf('.'));
 		string fieldName = name.Substring(owner.Length + 1);
-		Type type = Engine.findType(owner);
+		if (owner == "FileData")
+		{
+			throw new ArgumentException("the saved game changes only through play, the settings screen and billing");
+		}
+		Type type = typeof(GameData).Assembly.GetType(owner);
 		FieldInfo field = type != null ? type.GetField(fieldName, BindingFlags.Static | BindingFlags.Public) : null;
 		if (field != null)
 		{

@@ -68,6 +68,7 @@ public class Scenes
 		GameObject list = obj("List", null);
 		listButton(tex(list, "ListAcross", 100, 100, 300, 60).gameObject.AddComponent<ListButtonAcross>());
 		listButton(tex(list, "ListVertical", 20, 150, 60, 250).gameObject.AddComponent<ListButtonVertical>());
+		obj("Platform", null).AddComponent<Platform>();
 	}
 
 	private static void listButton(ListButton button)

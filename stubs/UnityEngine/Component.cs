@@ -44,11 +44,6 @@ namespace UnityEngine
 			return gameObject.GetComponent<T>();
 		}
 
-		public Component GetComponent(string className)
-		{
-			return gameObject.GetComponent(className);
-		}
-
 		internal override void destroy()
 		{
 			destroyed = true;

@@ -14,10 +14,6 @@ namespace UnityEngine
 		internal bool kept;
 		private Transform myTransform;
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -185,9 +181,14 @@ namespace UnityEngine
 			{
 				child.gameObject.destroy();
 			}
+			//和 Unity 一样，OnDestroy 时物体上的组件都还在
 			foreach (Component component in components.ToArray())
 			{
-				component.destroy();
+				Engine.send(component, "OnDestroy");
+			}
+			foreach (Component component in components)
+			{
+				component.destroyed = true;
 			}
 			transform.parent = null;
 			destroyed = true;
