@@ -134,6 +134,8 @@ public class CommonClickUI : BaseUILogic
 		{
 			return;
 		}
+		//随后的离开因 isPurchase 不再响应，这里先弹起按钮
+		obj.animation.Play(obj.unPressAnimationStr);
 		isPurchase = true;
 		//激活商店的对象
 		this.storeUi.gameObject.active = true;

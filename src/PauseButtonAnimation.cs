@@ -69,7 +69,6 @@ public class PauseButtonAnimation : MonoBehaviour
 				}
 				else
 				{
-					animationStr = null;//动画置为空
 					isStart = false;
 				}
 				if (levelList != null)
@@ -89,6 +88,7 @@ public class PauseButtonAnimation : MonoBehaviour
 		if (isStart == false && animationStr != null)
 		{
 			animation[animationStr].enabled = false;
+			animationStr = null;//动画置为空
 		}
 	}
 }

@@ -204,6 +204,7 @@ public class ResultDisplayUI : MonoBehaviour
 		accountList.Clear();
 		earnAllCoinCount = 0;
 		earnCount = 0;
+		nowCoinCount = 0;
 		isSkip = false;
 		for(int index = 0; index < 20; index++)
 		{

@@ -55,6 +55,8 @@ public class MenuPartsTests
 		Play.run("wait 0.3");
 		Assert.False(card.isPlayAnimation("LevelCardMove"));
 		Assert.Equal(1, card.animation["LevelCardMove"].normalizedTime);
+		//播完的片段停用，不与下一个混合
+		Assert.False(card.animation["LevelCardMove"].enabled);
 		//循环时重新开始
 		card.isLoop = true;
 		Play.run("send LevelCard playAniamtion LevelCardMove", "wait 0.6");

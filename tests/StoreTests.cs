@@ -21,7 +21,7 @@ public class StoreTests
 		CommonClickUI bar = Play.find<CommonClickUI>("Common(Clone)");
 		Assert.True(bar.isPurchase);
 		string screen = Play.run("screen");
-		Assert.Contains("animation AddCoinButton: CubeButtonPress", screen);
+		Assert.Contains("animation AddCoinButton: CubeButtonUnpress", screen);
 		Assert.Contains("text StoreCoinText: 150", screen);
 		Assert.Contains("texture CoinPack3", screen);
 		//商店打开时金币栏的按钮不响应
