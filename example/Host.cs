@@ -101,7 +101,8 @@ public class Host
 	private static void send(string target, string methodName, string arg)
 	{
 		GameObject go = Engine.Find(target);
-		object[] owners = go != null ? (object[])go.GetComponents<Component>() : new object[]{typeof(GameData).Assembly.GetType(target)};
+		Type found = typeof(GameData).Assembly.GetType(target);
+		object[] owners = go != null ? (object[])go.GetComponents<Component>() : found != null ? new object[]{found} : new object[0];
 		foreach (object owner in owners)
 		{
 			Type type = owner as Type ?? owner.GetType();
@@ -141,7 +142,8 @@ public class Host
 			field.SetValue(null, convert(value, field.FieldType));
 			return;
 		}
-		foreach (Component component in Engine.Find(owner).GetComponents<Component>())
+		GameObject go = Engine.Find(owner);
+		foreach (Component component in go != null ? go.GetComponents<Component>() : new Component[0])
 		{
 			field = component.GetType().GetField(fieldName, BindingFlags.Instance | BindingFlags.Public);
 			if (field != null)
