@@ -93,7 +93,7 @@ public class BaseButton : MonoBehaviour
 	/// <summary>
 	/// 设置扩展矩形
 	/// </summary>
-	public void addExtarRect(Rect extraRect)
+	public void addExtraRect(Rect extraRect)
 	{
 		this.extraRect = extraRect;
 	}

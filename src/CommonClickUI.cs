@@ -26,7 +26,7 @@ public class CommonClickUI : BaseUILogic
 	public LoadingUI loadingUi;
 	public ChooseLevelDisplay chooseLevelDisplay;
 	public GarageDisplayUI garageDisplayUi;
-	public Audio myAduio;
+	public Audio myAudio;
 	/// <summary>
 	/// 按钮所在界面的标识
 	/// </summary>
@@ -105,25 +105,25 @@ public class CommonClickUI : BaseUILogic
 		//播放声音
 		if (controler != null)
 		{
-			myAduio = controler.myAudio;
+			myAudio = controler.myAudio;
 		}
 		else if (mainUi != null)
 		{
-			myAduio = mainUi.myAudio;
+			myAudio = mainUi.myAudio;
 		}
 		else if (loadingUi != null)
 		{//注意做这种查找的时候，有的时候因为太深在查找的时候要用到函数来查找
-			myAduio = loadingUi.mainUi.myAudio;
+			myAudio = loadingUi.mainUi.myAudio;
 		}
 		else if (garageDisplayUi != null)
 		{
-			myAduio = garageDisplayUi.mainUI.myAudio;
+			myAudio = garageDisplayUi.mainUI.myAudio;
 		}
 		else
 		{
-			myAduio = chooseLevelDisplay.mainUI.myAudio;
+			myAudio = chooseLevelDisplay.mainUI.myAudio;
 		}
-		myAduio.playSound(Audio.STATE_AUDIO_NAME.GUI_BUTTON);
+		myAudio.playSound(Audio.STATE_AUDIO_NAME.GUI_BUTTON);
 		return true;
 	}
 	

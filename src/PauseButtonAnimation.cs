@@ -23,7 +23,7 @@ public class PauseButtonAnimation : MonoBehaviour
 	/// <param name='s'>
 	/// 要播放的动画的名称
 	/// </param>
-	public void playAniamtion(string s)
+	public void playAnimation(string s)
 	{
 		if (animationStr != null)
 		{

@@ -214,7 +214,7 @@ public class SettingClickUI : BaseUILogic
 		//播放按钮按时的动画
 		if (!obj.gameObject.GetComponent<PauseButtonAnimation>().isPlayAnimation(obj.pressAnimationStr))
 		{
-			obj.gameObject.GetComponent<PauseButtonAnimation>().playAniamtion(obj.pressAnimationStr);
+			obj.gameObject.GetComponent<PauseButtonAnimation>().playAnimation(obj.pressAnimationStr);
 			
 		}
 		//播放音效
@@ -352,7 +352,7 @@ public class SettingClickUI : BaseUILogic
 				return;
 			}
 		}
-		obj.gameObject.GetComponent<PauseButtonAnimation>().playAniamtion(obj.unPressAnimationStr);
+		obj.gameObject.GetComponent<PauseButtonAnimation>().playAnimation(obj.unPressAnimationStr);
 	}
 	
 	public override void commonDragButton(BaseButton obj)

@@ -62,7 +62,7 @@ public class StoreUI : BaseUILogic
 	public override bool commonTouchButton(BaseButton obj)
 	{
 		obj.animation.Play(obj.pressAnimationStr);
-		commonClickUi.myAduio.playSound(Audio.STATE_AUDIO_NAME.GUI_BUTTON);
+		commonClickUi.myAudio.playSound(Audio.STATE_AUDIO_NAME.GUI_BUTTON);
 		return true;
 	}
 

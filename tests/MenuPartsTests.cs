@@ -46,7 +46,7 @@ public class MenuPartsTests
 	public void clipEndsOnRealTimeAndTheReflectionFollows()
 	{
 		PauseButtonAnimation card = Play.find<PauseButtonAnimation>("LevelCard");
-		Play.run("send LevelCard chooseLevelAnimation ChooseLevelDisplay", "send LevelCard playAniamtion LevelCardMove");
+		Play.run("send LevelCard chooseLevelAnimation ChooseLevelDisplay", "send LevelCard playAnimation LevelCardMove");
 		Assert.True(card.isPlayAnimation("LevelCardMove"));
 		card.transform.position = new Vector3(0.1f, 0.6f, 1);
 		Play.run("wait 0.3");
@@ -59,7 +59,7 @@ public class MenuPartsTests
 		Assert.False(card.animation["LevelCardMove"].enabled);
 		//循环时重新开始
 		card.isLoop = true;
-		Play.run("send LevelCard playAniamtion LevelCardMove", "wait 0.6");
+		Play.run("send LevelCard playAnimation LevelCardMove", "wait 0.6");
 		Assert.True(card.isStart && card.isPlayAnimation("LevelCardMove"));
 		Assert.True(card.animation["LevelCardMove"].normalizedTime < 0.5f);
 	}
