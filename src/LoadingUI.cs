@@ -25,7 +25,7 @@ public class LoadingUI : MonoBehaviour
 	/// <param name='level'>
 	/// 要加载的场景
 	/// </param>
-	public void displyLoading(int level)
+	public void displayLoading(int level)
 	{
 		missionObj.SetActiveRecursively(false);
 		loadingObj.SetActiveRecursively(true);

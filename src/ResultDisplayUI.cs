@@ -231,7 +231,7 @@ public class ResultDisplayUI : MonoBehaviour
 	public void displayLastUI()
 	{
 		displayBaseUI();
-		dispalyChainAnimation();
+		displayChainAnimation();
 	}
 	
 	// 显示提示
@@ -265,7 +265,7 @@ public class ResultDisplayUI : MonoBehaviour
 	}
 	
 	// 添加结算条目
-	public AccountUnit addAcountRecord(string name)
+	public AccountUnit addAccountRecord(string name)
 	{
 		GameObject accountUnit = accountListArray[accountListArrayIndex];
 		accountListArrayIndex++;
@@ -321,25 +321,25 @@ public class ResultDisplayUI : MonoBehaviour
 		right.animation.Play(RIGHT_APPEAR);
 
 		int allTime = (int)GamingStorageData.checkPointReachTime;
-		int minnTime = allTime / 60;
+		int minutesTime = allTime / 60;
 		int secondsTime = allTime % 60;
 		string str = string.Empty;
 
-		if(minnTime < 10 && secondsTime < 10)
+		if(minutesTime < 10 && secondsTime < 10)
 		{
-			str = "0" + minnTime + ":0" + secondsTime;
+			str = "0" + minutesTime + ":0" + secondsTime;
 		}
-		else if(minnTime < 10 && secondsTime >= 10)
+		else if(minutesTime < 10 && secondsTime >= 10)
 		{
-			str = "0" + minnTime + ":" + secondsTime;
+			str = "0" + minutesTime + ":" + secondsTime;
 		}
 		else if(secondsTime < 10)
 		{
-			str = minnTime + ":0" + secondsTime;
+			str = minutesTime + ":0" + secondsTime;
 		}
 		else
 		{
-			str = minnTime + ":" + secondsTime;
+			str = minutesTime + ":" + secondsTime;
 		}
 		timeSpend.text = str;			
 		retryCount.text = "" + GamingStorageData.retryCount;
@@ -355,7 +355,7 @@ public class ResultDisplayUI : MonoBehaviour
 	// 一般生产结算列表
 	public void commonCreateAccountList(string destribe, int coin, Vector3 startPosition, ref float diff, int signIndex)
 	{
-		AccountUnit unit = addAcountRecord(destribe);
+		AccountUnit unit = addAccountRecord(destribe);
 		unit.destribe.text = string.Empty + coin;
 		unit.sign.texture = accountSign[signIndex];
 		unit.text.text = destribe;
@@ -366,7 +366,7 @@ public class ResultDisplayUI : MonoBehaviour
 	}
 	
 	// 生成结算列表
-	public void createReulstAccoutList()
+	public void createResultAccountList()
 	{	
 		Vector3 startPosition = new Vector3(0.06f, -0.2f, 5);
 		float diff = 0f;
@@ -704,7 +704,7 @@ public class ResultDisplayUI : MonoBehaviour
 		// 把完成条目都显示
 		for(int index = 0; index < accountList.Count; index++)
 		{
-			setAhpla(index);	
+			setAlpha(index);	
 		}
 	}
 	
@@ -831,7 +831,7 @@ public class ResultDisplayUI : MonoBehaviour
 	}
 	
 	// 工作区
-	public void dispalyChainAnimation()
+	public void displayChainAnimation()
 	{
 		chain.controler = controler;
 		chain.startChain();
@@ -889,7 +889,7 @@ public class ResultDisplayUI : MonoBehaviour
 						lightAcross.animation.wrapMode = WrapMode.Once;
 						lightAcross.animation.Play("Acorss");
 					
-						setAhpla(earnCount);
+						setAlpha(earnCount);
 					}
 					addCoin(earnCount);
 					if(earnCount == timeSpendIndex)
@@ -990,7 +990,7 @@ public class ResultDisplayUI : MonoBehaviour
 	}
 	
 	// 显示评论
-	public void diplayRate()
+	public void displayRate()
 	{
 		if(controler.resultClickUI.resultState == ResultClickUI.STATE.tips)
 		{
@@ -1045,7 +1045,7 @@ public class ResultDisplayUI : MonoBehaviour
 	}
 	
 	// 设置为完全可点击
-	public void setAhpla(int count)
+	public void setAlpha(int count)
 	{
 		if(count <= accountList.Count - 1)
 		{
@@ -1104,6 +1104,6 @@ public class ResultDisplayUI : MonoBehaviour
 	// 结果跳关
 	public void resultJumpToStart()
 	{
-		controler.loadingUI.displyLoading(2);		
+		controler.loadingUI.displayLoading(2);		
 	}
 }

@@ -45,7 +45,7 @@ public class ResultTests
 		GamingStorageData.checkPointReachInAirTime = 6;
 		GamingStorageData.checkPointUseFlamePushTime = 7;
 		result.controler.ct_result.isFlushCompleteTime = true;
-		Play.run("send ResultDisplayUI createReulstAccoutList");
+		Play.run("send ResultDisplayUI createResultAccountList");
 	}
 
 	private List<string> lines()
@@ -193,7 +193,7 @@ public class ResultTests
 	[Fact]
 	public void rateShowsAndHides()
 	{
-		Assert.Contains("text Rate", Play.run("send ResultDisplayUI displayUI", "send ResultDisplayUI jumpToLast", "send ResultDisplayUI diplayRate", "screen"));
+		Assert.Contains("text Rate", Play.run("send ResultDisplayUI displayUI", "send ResultDisplayUI jumpToLast", "send ResultDisplayUI displayRate", "screen"));
 		Assert.Equal(ResultClickUI.STATE.rate, state);
 		Assert.Contains("isRate=1", File.ReadAllText(Environment.GetEnvironmentVariable("PLAYERPREFS")));
 		Assert.DoesNotContain("text Rate", Play.run("send ResultDisplayUI unDisplayRate", "screen"));
@@ -225,7 +225,7 @@ public class ResultTests
 		//第二关没有刷新记录
 		result.controler.ct_result.isFlushCompleteTime = false;
 		result.controler.ct_result.isFlushRetryCount = false;
-		Play.run("send ResultDisplayUI createReulstAccoutList");
+		Play.run("send ResultDisplayUI createResultAccountList");
 		Assert.Equal(LINES, lines());
 		string screen = Play.run("send ResultDisplayUI displayUI", "wait 1.2", "send ResultDisplayUI skipAccountListDisplay", "wait 1.5", "screen");
 		Assert.Equal("1074", result.crashEarned.text);
