@@ -24,22 +24,22 @@ public class Platform : MonoBehaviour
 	public static bool isLockMapSend = false;
 
 	//添加初始化参数:启动等待时间-设置为0
-	public static float lanuchWaitTime = 0.0f;
+	public static float launchWaitTime = 0.0f;
 	//添加是否已经等了fake loading param,设置默认值为false
 	public static bool hasWaitFakeLoadingOver = false;
 
 	public static void platFormInit()
 	{
-		lanuchWaitTime = 0;
+		launchWaitTime = 0;
 		if (currentActivity != null) return;
 		jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		if (null != jc) currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity");
 		if (currentActivity != null)
 		{
-			lanuchWaitTime = FAKE_LOADING_TIME - currentActivity.Call<float>("internalGetLeftTime") / 1000.0f;
+			launchWaitTime = FAKE_LOADING_TIME - currentActivity.Call<float>("internalGetLeftTime") / 1000.0f;
 		}
-		else lanuchWaitTime = 0;
-		if (lanuchWaitTime < 0) lanuchWaitTime = 0;
+		else launchWaitTime = 0;
+		if (launchWaitTime < 0) launchWaitTime = 0;
 	}
 	//JOY统计  开  //
 	public static void joySend()
@@ -113,7 +113,7 @@ public class Platform : MonoBehaviour
 	
 	//=====================================更多精品游戏=====================================
 	//边框上的+按钮显示更多精品游戏
-	public static void showFreatureView(int index)
+	public static void showFeatureView(int index)
 	{
 		if (currentActivity != null)
 		{		
@@ -122,7 +122,7 @@ public class Platform : MonoBehaviour
 		}
 	}
 	//打开更多精品游戏后自动关闭更多精品游戏
-	public static void hideFreatureView()
+	public static void hideFeatureView()
 	{
 		if (currentActivity != null)
 		{		
@@ -313,7 +313,7 @@ public class Platform : MonoBehaviour
 		return false;
 	}
 	//获取每日奖励显示的天数
-	public static int getDailyBounsDay()
+	public static int getDailyBonusDay()
 	{
 		if (currentActivity != null)
 		{

@@ -16,11 +16,11 @@ public class PlatformTests
 	{
 		AndroidJavaObject.answers["internalGetLeftTime"] = 2000f;
 		Assert.Contains("android: internalGetLeftTime", Play.run("platform android", "level 1", "send Platform platFormInit"));
-		Assert.Equal(3f, Platform.lanuchWaitTime);
+		Assert.Equal(3f, Platform.launchWaitTime);
 		Play.reinit(typeof(Platform));
 		AndroidJavaObject.answers["internalGetLeftTime"] = 7000f;
 		Play.run("send Platform platFormInit");
-		Assert.Equal(0f, Platform.lanuchWaitTime);
+		Assert.Equal(0f, Platform.launchWaitTime);
 	}
 
 	[Fact]
@@ -44,7 +44,7 @@ public class PlatformTests
 		Assert.Contains("android: internalShowFullScreenSmallExit", output);
 		Assert.Contains("= True", output);
 		FileData.adFree = 1;
-		Assert.Equal("= False\n= False\n", Play.run("send Platform overScreenShowView", "send Platform closeScreenView", "send Platform showFreatureView 1", "send Platform hideFreatureView", "send Platform gameOverScreenShowSmallView", "send Platform checkScreenViewIsShowing").Replace("\r", ""));
+		Assert.Equal("= False\n= False\n", Play.run("send Platform overScreenShowView", "send Platform closeScreenView", "send Platform showFeatureView 1", "send Platform hideFeatureView", "send Platform gameOverScreenShowSmallView", "send Platform checkScreenViewIsShowing").Replace("\r", ""));
 		//去广告不影响其它调用
 		Assert.Contains("android: internalMoreGames", Play.run("send Platform showMoreGame"));
 	}
@@ -54,7 +54,7 @@ public class PlatformTests
 	{
 		AndroidJavaObject.answers["internalCanShowBonus"] = true;
 		AndroidJavaObject.answers["internalGetDailyBonusDay"] = 3;
-		string output = Play.run("platform android", "level 1", "send Platform platFormInit", "send Platform isCanShowBonus", "send Platform getDailyBounsDay");
+		string output = Play.run("platform android", "level 1", "send Platform platFormInit", "send Platform isCanShowBonus", "send Platform getDailyBonusDay");
 		Assert.Contains("= True", output);
 		Assert.Contains("= 2", output);
 		Assert.Contains("android: lockMapFlurrySend map", Play.run("send Platform lockMapFlurrySend map"));
@@ -65,7 +65,7 @@ public class PlatformTests
 	public void desktopReachesNoActivity()
 	{
 		AndroidJavaObject.answers["internalGetDailyBonusDay"] = 3;
-		string output = Play.run("level 1", "send Platform platFormInit", "send Platform firstScreenShowView", "send Platform callBilling 1", "send Platform rate", "send Platform isCanShowBonus", "send Platform getDailyBounsDay");
+		string output = Play.run("level 1", "send Platform platFormInit", "send Platform firstScreenShowView", "send Platform callBilling 1", "send Platform rate", "send Platform isCanShowBonus", "send Platform getDailyBonusDay");
 		Assert.Equal("= False\n= 0\n", output.Replace("\r", ""));
 		Assert.Null(Platform.currentActivity);
 	}
