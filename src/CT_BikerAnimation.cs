@@ -51,7 +51,7 @@ public class CT_BikerAnimation : MonoBehaviour
 	private float vel;														//当前速度
 	private float brakeTime;												//刹车的时间
 	private float damp;														//阻尼
-	private float titl;														//角度
+	private float tilt;														//角度
 	private float raiseStartTime;											//开始过坡的时间
 	private float raiseDownTime = 0.2f;										//下落时所有数据调整为上升时的一半
 	private int count;														//计数器,控制位置调整
@@ -122,32 +122,32 @@ public class CT_BikerAnimation : MonoBehaviour
 	}
 
 	//开始向上状态-oilFull使用
-	public void startPitchUp(float titl)
+	public void startPitchUp(float tilt)
     {
-		if (titl > 1.0f) titl = 1.0f;
-		if (titl < -1.0f) titl = -1.0f;
+		if (tilt > 1.0f) tilt = 1.0f;
+		if (tilt < -1.0f) tilt = -1.0f;
 
 		isBrake = false;
 		isPitchUp = true;
 		isPitchDown = false;	
 		getXY();
 		nowHipsDiff = new Vector3(nowHipsPosition.x-hipsYPosition.position.x,nowHipsPosition.y - y,nowHipsPosition.z - z);
-		this.titl = titl;
+		this.tilt = tilt;
 
     }
 
 	//开始向下状态-oilFull使用
-	public void startPitchDown(float titl)
+	public void startPitchDown(float tilt)
     {
-		if (titl > 1.0f) titl = 1.0f;
-		if (titl < -1.0f) titl = -1.0f;
+		if (tilt > 1.0f) tilt = 1.0f;
+		if (tilt < -1.0f) tilt = -1.0f;
 
 		isBrake = false;
 		isPitchDown = true;
 		isPitchUp = false;
 		getXY();
 		nowHipsDiff = new Vector3(nowHipsPosition.x-hipsYPosition.position.x,nowHipsPosition.y - y,nowHipsPosition.z - z);
-		this.titl = titl;
+		this.tilt = tilt;
     }	
 
 	//刹车后压
@@ -168,7 +168,7 @@ public class CT_BikerAnimation : MonoBehaviour
 		brakeTime = Time.time;	
 		getXY();
 		nowHipsDiff = new Vector3(nowHipsPosition.x-hipsYPosition.position.x,nowHipsPosition.y - y,nowHipsPosition.z - z);
-		titl = 1.0f;
+		tilt = 1.0f;
 		isBrake = true;
 	}
 
@@ -184,7 +184,7 @@ public class CT_BikerAnimation : MonoBehaviour
 		isBrake = false;
 		isRaise = true;
 		raiseStartTime = Time.time;
-		titl = 1.0f;
+		tilt = 1.0f;
 		getXY();
 		nowHipsDiff = new Vector3(nowHipsPosition.x-hipsYPosition.position.x,nowHipsPosition.y - y,nowHipsPosition.z - z);
 	}
@@ -342,7 +342,7 @@ public class CT_BikerAnimation : MonoBehaviour
 			newHipsDiff = new Vector2(pitchDown.transform.position.y - hipsYPosition.position.y, pitchDown.transform.position.z- hipsYPosition.position.z) * (vel / 12.0f);
 		}
 
-		Vector3 targetHipsDiff = new Vector3(0,newHipsDiff.x,newHipsDiff.y) * titl;
+		Vector3 targetHipsDiff = new Vector3(0,newHipsDiff.x,newHipsDiff.y) * tilt;
 
 		if (isBrake || isPitchUp || isPitchDown || isRaise)
 		{

@@ -51,7 +51,7 @@ public class BikerTests
 	[Fact]
 	public void pitchUpLeansTheHipsTowardPitchUpWithinTheRanges()
 	{
-		//titl 超过 1 时按 1 算
+		//tilt 超过 1 时按 1 算
 		Play.run("send CT_BikerAnimation startPitchUp 2");
 		for (int frame = 0; frame < 150; frame++)
 		{
