@@ -155,10 +155,8 @@ public class CT_BikerAnimation : MonoBehaviour
 	{
 		if (isBrake) return;
 		
-		Vector3 swap = myMotor.motorRigidbody.velocity;
-
 		//向location右边运动时才有后压
-		if (swap.z <= 0) return;
+		if (myMotor.motorRigidbody.velocity.z <= 0) return;
 		
 		//刹车达到一定速度下有后压
 		vel = myMotor.motorRigidbody.velocity.magnitude;

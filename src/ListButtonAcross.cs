@@ -86,9 +86,8 @@ public class ListButtonAcross : ListButton
 	/// </returns>
 	public override bool checkIsDrag()
 	{
-		Vector3 now = Input.mousePosition;
 		//从左往右
-		if (now.x - start > distance)
+		if (Input.mousePosition.x - start > distance)
 		{
 			dir = 10000;
 			diff = (Input.mousePosition.x - start) / GlobalDefine.screenScale.x / 800.0f * 0.7f;

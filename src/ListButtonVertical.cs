@@ -82,9 +82,8 @@ public class ListButtonVertical : ListButton
 	/// </returns>
 	public override bool checkIsDrag()
 	{
-		Vector3 now = Input.mousePosition;
 		//从下往上
-		if (now.y - start > distance)
+		if (Input.mousePosition.y - start > distance)
 		{
 			dir = 10002;
 			diff = (Input.mousePosition.y - start) / GlobalDefine.screenScale.y / 480.0f * 0.7f;

@@ -95,8 +95,7 @@ public class Platform : MonoBehaviour
 		if (currentActivity != null)
 		{			
 			if (FileData.adFree == 1){ return  false;}
-			bool isShowing = currentActivity.Call<bool>("internalIsFulScreenShwoing");
-			return isShowing;
+			return currentActivity.Call<bool>("internalIsFulScreenShwoing");
 		}
 		return false;
 	}
@@ -307,8 +306,7 @@ public class Platform : MonoBehaviour
 	{
 		if (currentActivity != null)
 		{
-			bool isCan = currentActivity.Call<bool>("internalCanShowBonus");
-			return isCan;
+			return currentActivity.Call<bool>("internalCanShowBonus");
 		}
 		return false;
 	}
@@ -317,8 +315,7 @@ public class Platform : MonoBehaviour
 	{
 		if (currentActivity != null)
 		{
-			int result = currentActivity.Call<int>("internalGetDailyBonusDay");
-			return result - 1;
+			return currentActivity.Call<int>("internalGetDailyBonusDay") - 1;
 		}
 		return 0;
 	}

@@ -557,8 +557,7 @@ public class ResultDisplayUI : MonoBehaviour
 		int temp = 0;
 		for(int index = 0; index < 3; index++)
 		{
-			int valueTemp = controler.ct_result.completeSituation[index];
-			if(valueTemp == (int)(ResultCount.MENT.JUST_COMPLETE_MEN))
+			if(controler.ct_result.completeSituation[index] == (int)ResultCount.MENT.JUST_COMPLETE_MEN)
 			{
 				temp++;
 			}

@@ -393,8 +393,7 @@ public class SettingClickUI : BaseUILogic
 	/// </param>
 	public void displayUI(int level)
 	{
-		float time = 0.2f;
-		this.Invoke("setDisplayTrue", time);
+		this.Invoke("setDisplayTrue", 0.2f);
 		this.level = level;
 		displayBaseUI();
 		
