@@ -23,9 +23,9 @@ public class Platform : MonoBehaviour
 	public static bool isScreenShow = false;
 	public static bool isLockMapSend = false;
 
-	//添加初始化参数:启动等待时间-设置为0
+	//启动等待时间
 	public static float launchWaitTime = 0.0f;
-	//添加是否已经等了fake loading param,设置默认值为false
+	//是否已经等完fake loading
 	public static bool hasWaitFakeLoadingOver = false;
 
 	public static void platFormInit()

@@ -717,7 +717,7 @@ public class ResultDisplayUI : MonoBehaviour
 		tipsSign.gameObject.active = true;
 	}
 	
-	// 显示基本UI座席行等
+	// 显示基本UI
 	public void displayBaseUI()
 	{		
 		textSigns.gameObject.SetActive(true);
@@ -829,7 +829,7 @@ public class ResultDisplayUI : MonoBehaviour
 		}
 	}
 	
-	// 工作区
+	// 显示连锁动画
 	public void displayChainAnimation()
 	{
 		chain.controler = controler;
